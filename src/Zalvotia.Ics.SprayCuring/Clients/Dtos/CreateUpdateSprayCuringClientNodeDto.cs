@@ -1,0 +1,10 @@
+namespace Zalvotia.Ics.SprayCuring.Clients.Dtos;
+
+public class CreateUpdateSprayCuringClientNodeDto
+{
+    public Guid ClientId { get; set; }
+    public string Code { get; set; }
+    public string Name { get; set; }
+    public int Order { get; set; }
+    public string Remark { get; set; }
+}

@@ -1,0 +1,9 @@
+namespace Zalvotia.Ics.SprayCuring.Clients;
+
+public class SprayCuringClient
+{
+    public Guid Id { get; set; }
+    public string Name { get; set; }
+    public string Code { get; set; }
+    public string Remark { get; set; }
+}
