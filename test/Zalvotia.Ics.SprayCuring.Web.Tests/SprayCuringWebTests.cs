@@ -154,7 +154,8 @@ public class SprayCuringWebTests(SprayCuringWebTests.Host host) : IClassFixture<
         Assert.Equal([18, 18.5, 22, 26, 30, 100], rules.Select(x => x.Temperature));
         Assert.Equal([2, 9, 4, 6, 8, 10], rules.Select(x => x.WorkTime));
         Assert.Equal([1.5, 9, 2.5, 3.5, 4.5, 5.5], rules.Select(x => x.WaitTime));
-        Assert.Equal(("10", "5.5"), ((await ReadFormAsync(url))["ViewModel.WorkTime5"], (await ReadFormAsync(url))["ViewModel.WaitTime5"]));
+        form = await ReadFormAsync(url);
+        Assert.Equal(("10", "5.5"), (form["ViewModel.WorkTime5"], form["ViewModel.WaitTime5"]));
     }
 
     [Fact]

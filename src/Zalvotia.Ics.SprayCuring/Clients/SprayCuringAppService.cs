@@ -9,7 +9,7 @@ namespace Zalvotia.Ics.SprayCuring.Clients;
 /// Get, create and update of one entity type over EF Core, shared by the module's app services.
 /// </summary>
 public abstract class SprayCuringAppService<TEntity, TDto, TCreateUpdateDto>(SprayCuringDbContext db, IMapper objectMapper)
-    where TEntity : class, new()
+    where TEntity : class
 {
     protected SprayCuringDbContext Db { get; } = db;
 
